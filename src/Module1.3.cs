@@ -46,6 +46,16 @@ internal partial class Module1
     }
     return new_str;
   }
+
+  internal unsafe static int nli_is_white_space(sbyte* str, int index)
+  {
+    sbyte ch;
+
+    ch = *(str + index);
+    if (ch == ' ' || ch == '\t' || ch == '\r' || ch == '\n')
+      return 1;
+    return 0;
+  }
   internal unsafe static sbyte* nli_get_compact_string(sbyte* str)
   {
     int offset;
@@ -354,6 +364,32 @@ internal partial class Module1
       }
     }
     return ret;
+  }
+
+  internal unsafe static int nli_start_with_string(sbyte* str, sbyte* sub_str)
+  {
+    uint len;
+
+    len = strlen(sub_str);
+    if (len > strlen(str))
+      return 0;
+    if (strncmp(str, sub_str, len) != 0)
+      return 0;
+    return 1;
+  }
+
+  internal unsafe static int nli_end_with_string(sbyte* str, sbyte* sub_str)
+  {
+    uint len;
+    uint strLen;
+
+    len = strlen(sub_str);
+    strLen = strlen(str);
+    if (len > strLen)
+      return 0;
+    if (strcmp(str + (strLen - len), sub_str) != 0)
+      return 0;
+    return 1;
   }
 
   internal unsafe static int nli_contain_string_num(sbyte* str, sbyte* sub_str)

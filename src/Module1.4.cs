@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using std;
 
 internal partial class Module1
 {
@@ -186,6 +187,35 @@ internal partial class Module1
             }
         }
         return result;
+    }
+
+    /// <summary>
+    /// Returns a new malloc buffer that holds, in order, each ASCII letter that begins a word: at
+    /// index 0 or right after a space. The caller owns it. Returns null when there is none.
+    /// Example: "International business Machines" gives "IbM".
+    /// </summary>
+    internal static unsafe sbyte* GetInitialChar(sbyte* str)
+    {
+        if (str == null)
+            return null;
+        int idx = 0;
+        int len1 = (int)Module1.strlen(str);
+        sbyte* buffer = (sbyte*)Module1.malloc((uint)(len1 + 1));
+        for (int index = 0; index < len1; ++index)
+        {
+            if ((index == 0 || (int)*(str + index - 1) == 32) && ((int)*(str + index) >= 65 && (int)*(str + index) <= 90 || (int)*(str + index) >= 97 && (int)*(str + index) <= 122))
+            {
+                *(buffer + idx) = *(str + index);
+                ++idx;
+            }
+        }
+        *(buffer + idx) = (sbyte)0;
+        if (idx == 0)
+        {
+            Module1.free(buffer);
+            return null;
+        }
+        return buffer;
     }
 
     /// <summary>
@@ -433,6 +463,16 @@ internal partial class Module1
             return;
         *(str + (index + 1)) = (sbyte)0;
     }
+
+    // Fixed header words that MallocQList, MallocQInn and the XML IO sources store.
+    internal static int crl, crk, crj, cri, crh, crg, crf, cre, crd, crc, crb, cra;
+
+    internal static int cqy, cqx, cqw;
+
+    // Source kinds at offset 28 of an XML IO object: a file descriptor or a memory buffer.
+    internal static int cuo = 1;
+
+    internal static int cun = 2;
 
     /// <summary>
     /// The list header uses these offsets: 48 head, 52 tail, 56 current position, 60 size. The
@@ -840,10 +880,9 @@ internal partial class Module1
         if (nCount > 0 && nIndex < length)
         {
             // Includes the terminator in the move. Example: length 10, nIndex 2, nCount 3 moves 10
-            // - 5 + 1 = 6 bytes and leaves length 7. A range that ends more than one byte past the
-            // terminator gives -1.
+            // - 5 + 1 = 6 bytes and leaves length 7. A range that ends past the terminator gives -1.
             int count = length - (nIndex + nCount) + 1;
-            if (count < 0)
+            if (count <= 0)
                 return -1;
             Module1.memmove(*(sbyte**)((IntPtr)self + 116) + nIndex, *(sbyte**)((IntPtr)self + 116) + nIndex + nCount, (uint)count);
             *(int*)((IntPtr)self + 120) = length - nCount;
@@ -851,6 +890,21 @@ internal partial class Module1
         }
         return length;
     }
+
+    // Native assignment operators of the blocks in src/std: each copies the whole source block.
+    internal static unsafe void cye(AssignableBlockA* destination, AssignableBlockA* source) => *destination = *source;
+
+    internal static unsafe void dsq(AssignableBlockB* destination, AssignableBlockB* source) => *destination = *source;
+
+    internal static unsafe void dji(AssignableBlockC* destination, AssignableBlockC* source) => *destination = *source;
+
+    internal static unsafe void der(AssignableBlockD* destination, AssignableBlockD* source) => *destination = *source;
+
+    internal static unsafe void del(AssignableBlockE* destination, AssignableBlockE* source) => *destination = *source;
+
+    internal static unsafe void diz(AssignableBlockF* destination, AssignableBlockF* source) => *destination = *source;
+
+    internal static unsafe void djx(AssignableBlockG* destination, AssignableBlockG* source) => *destination = *source;
 
     internal static unsafe tagQXmlNode* QXmlNodeToRoot(XmlDocument* self) => *(tagQXmlNode**)((IntPtr)self + 104);
 

@@ -94,4 +94,23 @@ namespace std
             Module1.djx(destination, source);
         }
     }
+
+    [NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+    internal struct locale
+    {
+        [NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+        internal struct facet
+        {
+        }
+    }
+
+    [NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+    internal struct exception
+    {
+    }
+
+    [NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+    internal struct BasicString
+    {
+    }
 }

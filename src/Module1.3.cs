@@ -84,6 +84,7 @@ internal partial class Module1
           if (*(str + i + 1) == -95)
           {
             i++;
+            na_count++;
             continue;
           }
         }

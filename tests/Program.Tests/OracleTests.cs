@@ -26,4 +26,25 @@ public unsafe class OracleTests
         Assert.Equal(0, Module1.getTransition(x, 2, L, (sbyte)'a'));
         Assert.True(L[2] != null && L[2]->element == 0 && L[2]->next == null);
     }
+
+    [Fact]
+    public void EveryFactorReadBackwardsFollowsTransitionsAndOtherBytesDoNot()
+    {
+        const string pattern = "abbabaab";
+        int m = pattern.Length;
+        Build(pattern, out sbyte* x, out _cell** L);
+        for (int start = 0; start < m; start++)
+        {
+            for (int end = start + 1; end <= m; end++)
+            {
+                int state = m;
+                for (int k = end - 1; k >= start; k--)
+                {
+                    state = Module1.getTransition(x, state, L, x[k]);
+                    Assert.NotEqual(-1, state);
+                }
+            }
+        }
+        Assert.Equal(-1, Module1.getTransition(x, m, L, (sbyte)'z'));
+    }
 }

@@ -100,9 +100,134 @@ public unsafe class StructureTests
     [Fact]
     public void BlocksAreCopyAssigned()
     {
-        AssignableBlockA a = default, b = default;
-        *(byte*)&a = 7;
-        AssignableBlockA.Assign(&b, &a);
-        Assert.Equal(7, *(byte*)&b);
+        byte* source = (byte*)Block(1), destination = (byte*)Block(1);
+        *source = 7;
+        System.Action[] assigns =
+        {
+            () => AssignableBlockA.Assign((AssignableBlockA*)destination, (AssignableBlockA*)source),
+            () => AssignableBlockB.Assign((AssignableBlockB*)destination, (AssignableBlockB*)source),
+            () => AssignableBlockC.Assign((AssignableBlockC*)destination, (AssignableBlockC*)source),
+            () => AssignableBlockD.Assign((AssignableBlockD*)destination, (AssignableBlockD*)source),
+            () => AssignableBlockE.Assign((AssignableBlockE*)destination, (AssignableBlockE*)source),
+            () => AssignableBlockF.Assign((AssignableBlockF*)destination, (AssignableBlockF*)source),
+            () => AssignableBlockG.Assign((AssignableBlockG*)destination, (AssignableBlockG*)source),
+        };
+        foreach (System.Action assign in assigns)
+        {
+            *destination = 0;
+            assign();
+            Assert.Equal(7, *destination);
+        }
+    }
+
+    [Fact]
+    public void ListKeepsHeadTailLinksAndSizeWhenRemoving()
+    {
+        tagQList* list = List(4, out tagList*[] nodes);
+        *(tagList**)((byte*)list + 56) = nodes[1];
+        Assert.Equal(0, Module1.QListRemove(list));
+        Assert.True(*(tagList**)((byte*)nodes[0] + 4) == nodes[2]);
+        Assert.True(*(tagList**)((byte*)nodes[2] + 8) == nodes[0]);
+        Assert.True(*(tagList**)((byte*)list + 56) == nodes[2]);
+        Assert.Equal(0, Module1.QListMoveToTail(list));
+        Assert.Equal(0, Module1.QListRemove(list));
+        Assert.True(*(tagList**)((byte*)list + 52) == nodes[2]);
+        Assert.True(*(tagList**)((byte*)nodes[2] + 4) == null);
+        Assert.Equal(3, Module1.QListRemove(list));
+        Assert.Equal(2, Module1.QListGetSize(list));
+        Module1.QListClear(list);
+        Assert.Equal(1, Module1.QListIsEmpty(list));
+        Assert.Equal(0, Module1.QListGetSize(list));
+        Assert.Equal(1, Module1.QListRemove(list));
+        Assert.Equal(1, Module1.QListMoveToHead(list));
+        Assert.Equal(1, Module1.QListMoveToTail(list));
+        Module1.free(list);
+    }
+
+    [Fact]
+    public void QueueSkipsNullDataAndRefillsAfterRunningEmpty()
+    {
+        tagQInn* queue = Module1.MallocQInn();
+        int first = 1, second = 2;
+        Assert.True(Module1.QInnPop(queue) == null);
+        Module1.QInnPush(queue, null);
+        Assert.True(Module1.QInnPop(queue) == null);
+        Module1.QInnPush(queue, &first);
+        Assert.True(Module1.QInnPop(queue) == &first);
+        Assert.True(Module1.QInnPop(queue) == null);
+        Module1.QInnPush(queue, &second);
+        Module1.QInnPush(queue, &first);
+        Assert.True(Module1.QInnPop(queue) == &second);
+        Assert.True(Module1.QInnPop(queue) == &first);
+        Module1.free(queue);
+    }
+
+    [Fact]
+    public void StringTrimKeepsLengthAndCounterInStep()
+    {
+        tagQString* str = QString("  ab \n");
+        Module1.QStringTrim(str);
+        Assert.Equal("ab", Text(*(sbyte**)((byte*)str + 116)));
+        Assert.Equal(2, *(int*)((byte*)str + 120));
+        Assert.Equal(2, *(int*)((byte*)str + 124));
+        str = QString(" \tab");
+        Module1.QStringTrimLeft(str);
+        Module1.QStringTrimRight(str);
+        Assert.Equal(1, Module1.QStringEqual(str, Str("ab")));
+        Assert.Equal(2, *(int*)((byte*)str + 124));
+        str = QString("ab \r");
+        Module1.QStringTrimRight(str);
+        Assert.Equal(2, Module1.QStringGetLength(str));
+        Assert.Equal(2, *(int*)((byte*)str + 124));
+    }
+
+    [Fact]
+    public void StringSearchesHonourTheOffset()
+    {
+        tagQString* str = QString("abcabc");
+        Assert.Equal(3, Module1.QStringFind(str, (sbyte)'a', 1));
+        Assert.Equal(-1, Module1.QStringFind(str, (sbyte)'a', 6));
+        Assert.Equal(-1, Module1.QStringFind(str, (sbyte)'x', 0));
+        Assert.Equal(4, Module1.QStringFindString(str, Str("bc"), 2));
+        Assert.Equal(-1, Module1.QStringFindString(str, Str("bc"), 5));
+        Assert.Equal(-1, Module1.QStringFindString(str, null, 0));
+        Assert.True(Module1.QStringCompareString(str, Str("abd")) < 0);
+        Assert.Equal(0, Module1.QStringEqual(str, Str("abc")));
+        Assert.Equal(42, Module1.QStringToInt(QString("42")));
+    }
+
+    [Fact]
+    public void StringReplaceCountsAndDeleteStaysInsideTheString()
+    {
+        tagQString* str = QString("abcabcabca");
+        Assert.Equal(4, Module1.QStringReplace(str, (sbyte)'a', (sbyte)'x'));
+        Assert.Equal(0, Module1.QStringReplace(str, (sbyte)'b', (sbyte)'b'));
+        Assert.Equal(10, Module1.QStringDelete(str, 2, 3));
+        Assert.Equal("xbcxbcx", Text(*(sbyte**)((byte*)str + 116)));
+        Assert.Equal(7, Module1.QStringGetLength(str));
+        Assert.Equal(-1, Module1.QStringDelete(str, 5, 3));
+        Assert.Equal(-1, Module1.QStringDelete(str, 6, 5));
+        Assert.Equal("xbcxbcx", Text(*(sbyte**)((byte*)str + 116)));
+        Assert.Equal(7, Module1.QStringGetLength(str));
+        Assert.Equal(7, *(int*)((byte*)str + 124));
+        Assert.Equal(7, Module1.QStringDelete(str, 5, 2));
+        Assert.Equal("xbcxb", Text(*(sbyte**)((byte*)str + 116)));
+        tagQString* empty = (tagQString*)Block(128);
+        Assert.Equal(0, Module1.QStringEqual(empty, Str("")));
+    }
+
+    [Fact]
+    public void XmlRefusesMissingSourcesAndLeafNodesHaveNoLastChild()
+    {
+        tagQXmlNode* leaf = (tagQXmlNode*)Block(424);
+        Assert.True(Module1.QXmlNodeToLastChild(leaf) == null);
+        Assert.True(Module1.QXmlGetErrText((XmlDocument*)Block(108)) == null);
+        tagQXmlIO* io = (tagQXmlIO*)Block(40);
+        Assert.Equal(-1, Module1.QXmlIOFromFile(io, -1));
+        Assert.Equal(-1, Module1.QXmlIOFromBuff(io, null));
+        Assert.Equal(1, Module1.QXmlIOFromFile(io, 0));
+        int fileKind = *(int*)((byte*)io + 28);
+        Assert.Equal(1, Module1.QXmlIOFromBuff(io, Str("<a/>")));
+        Assert.NotEqual(fileKind, *(int*)((byte*)io + 28));
     }
 }

@@ -401,7 +401,7 @@ internal partial class Module1
 
     if (str == null || sub_str == null)
       return 0;
-    if (nli_index_of_string((sbyte*)str, sub_str) == -1)
+    if (*sub_str == 0 || nli_index_of_string((sbyte*)str, sub_str) == -1)
       return 0;
 
     strlen1 = (int)strlen(str);
@@ -442,6 +442,7 @@ internal partial class Module1
       {
         cur_len = cur_len + 300;
         new_str = (sbyte*)malloc((uint)cur_len);
+        *(str + i) = 0;
         strcpy(new_str, str);
         free(str);
         str = new_str;
@@ -482,8 +483,8 @@ internal partial class Module1
       }
       *(tmp + j) = 0;
       strcpy(s, tmp);
-      free(tmp);
     }
+    free(tmp);
   }
 
   internal unsafe static void ekel_TrimRight(sbyte* s)

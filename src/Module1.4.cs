@@ -119,10 +119,10 @@ internal partial class Module1
         while ((int)*pos != 0)
         {
             // A negative byte is taken as the lead byte of a two-byte character, so the scan skips
-            // both bytes.
+            // both bytes, or only it when the string ends there.
             if ((int)*pos < 0)
             {
-                pos += 2;
+                pos += (int)*(pos + 1) != 0 ? 2 : 1;
             }
             else
             {
@@ -249,12 +249,14 @@ internal partial class Module1
                 ++count;
             }
             // The initial form is added only when it differs from the capital form, so no
-            // duplicate goes into the buffer.
+            // duplicate goes into the buffer; a duplicate is freed.
             if (initialChar != null && (capitalChar == null || Module1.strcmp(capitalChar, initialChar) != 0))
             {
                 str_buffer[count] = initialChar;
                 ++count;
             }
+            else if (initialChar != null)
+                Module1.free(initialChar);
         }
     }
 

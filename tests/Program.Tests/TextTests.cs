@@ -152,6 +152,7 @@ public unsafe class TextTests
         Assert.Equal(0, Module1.nli_contain_string_num(null, Str("aa")));
         Assert.Equal(0, Module1.nli_contain_string_num(Str("aaaa"), null));
         Assert.Equal(0, Module1.nli_contain_string_num(Str("abc"), Str("x")));
+        Assert.Equal(0, Module1.nli_contain_string_num(Str("abc"), Str("")));
     }
 
     [Fact]
@@ -246,6 +247,7 @@ public unsafe class TextTests
         Assert.False(Module1.IsEngDigitalStr(Str("A-1")));
         Assert.True(Module1.ContainEnglish(Gbk(Join(Zhong, A("ab")))));
         Assert.False(Module1.ContainEnglish(Str("a1")));
+        Assert.False(Module1.ContainEnglish(Gbk(0xD6, 0, 0x61, 0x62)));
         Assert.Equal(-1, Module1.IsNonEngAscii(Gbk(Join(A("1"), Zhong))));
         Assert.Equal(0, Module1.IsNonEngAscii(Str("1a")));
         Assert.Equal(1, Module1.IsNonEngAscii(Str("12")));

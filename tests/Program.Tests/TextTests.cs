@@ -146,7 +146,7 @@ public unsafe class TextTests
     }
 
     [Fact]
-    public void CountsWithoutOverlapAndZeroForNull()
+    public void CountsWithoutOverlapAndZeroForNullOrEmpty()
     {
         Assert.Equal(2, Module1.nli_contain_string_num(Str("aaaa"), Str("aa")));
         Assert.Equal(0, Module1.nli_contain_string_num(null, Str("aa")));

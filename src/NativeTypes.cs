@@ -3,7 +3,8 @@ using System.Runtime.InteropServices;
 using Microsoft.VisualC;
 
 // Native types that the imports and routines of Module1 use only through pointers. The ones that a
-// caller allocates are sized by the offsets that Module1.4.cs reads and writes (4-byte pointers).
+// caller allocates are sized by the offsets that Module1.EnglishAndNativeStructures.cs reads and
+// writes (4-byte pointers).
 
 [NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
 internal struct HINSTANCE__

@@ -466,15 +466,17 @@ internal partial class Module1
         *(str + (index + 1)) = (sbyte)0;
     }
 
-    // Fixed header words that MallocQList, MallocQInn and the XML IO sources store.
-    internal static int crl, crk, crj, cri, crh, crg, crf, cre, crd, crc, crb, cra;
+    // Fixed header words that MallocQList and MallocQInn store.
+    internal static int QListHeaderWord0, QListHeaderWord1, QListHeaderWord2, QListHeaderWord3,
+        QListHeaderWord4, QListHeaderWord5, QListHeaderWord6, QListHeaderWord7, QListHeaderWord8,
+        QListHeaderWord9, QListHeaderWord10, QListHeaderWord11;
 
-    internal static int cqy, cqx, cqw;
+    internal static int QInnHeaderWord0, QInnHeaderWord1, QInnHeaderWord2;
 
     // Source kinds at offset 28 of an XML IO object: a file descriptor or a memory buffer.
-    internal static int cuo = 1;
+    internal static int QXmlIOFileSource = 1;
 
-    internal static int cun = 2;
+    internal static int QXmlIOBufferSource = 2;
 
     /// <summary>
     /// The list header uses these offsets: 48 head, 52 tail, 56 current position, 60 size. The
@@ -490,18 +492,18 @@ internal partial class Module1
         }
         else
         {
-            *(int*)list = crl;
-            *(int*)((IntPtr)list + 4) = crk;
-            *(int*)((IntPtr)list + 8) = crj;
-            *(int*)((IntPtr)list + 12) = cri;
-            *(int*)((IntPtr)list + 16) = crh;
-            *(int*)((IntPtr)list + 20) = crg;
-            *(int*)((IntPtr)list + 24) = crf;
-            *(int*)((IntPtr)list + 28) = cre;
-            *(int*)((IntPtr)list + 32) = crd;
-            *(int*)((IntPtr)list + 36) = crc;
-            *(int*)((IntPtr)list + 40) = crb;
-            *(int*)((IntPtr)list + 44) = cra;
+            *(int*)list = QListHeaderWord0;
+            *(int*)((IntPtr)list + 4) = QListHeaderWord1;
+            *(int*)((IntPtr)list + 8) = QListHeaderWord2;
+            *(int*)((IntPtr)list + 12) = QListHeaderWord3;
+            *(int*)((IntPtr)list + 16) = QListHeaderWord4;
+            *(int*)((IntPtr)list + 20) = QListHeaderWord5;
+            *(int*)((IntPtr)list + 24) = QListHeaderWord6;
+            *(int*)((IntPtr)list + 28) = QListHeaderWord7;
+            *(int*)((IntPtr)list + 32) = QListHeaderWord8;
+            *(int*)((IntPtr)list + 36) = QListHeaderWord9;
+            *(int*)((IntPtr)list + 40) = QListHeaderWord10;
+            *(int*)((IntPtr)list + 44) = QListHeaderWord11;
             *(int*)((IntPtr)list + 48) = 0;
             *(int*)((IntPtr)list + 52) = 0;
             *(int*)((IntPtr)list + 56) = 0;
@@ -634,9 +636,9 @@ internal partial class Module1
         }
         else
         {
-            *(int*)inn = cqy;
-            *(int*)((IntPtr)inn + 4) = cqx;
-            *(int*)((IntPtr)inn + 8) = cqw;
+            *(int*)inn = QInnHeaderWord0;
+            *(int*)((IntPtr)inn + 4) = QInnHeaderWord1;
+            *(int*)((IntPtr)inn + 8) = QInnHeaderWord2;
             *(int*)((IntPtr)inn + 12) = 0;
             *(int*)((IntPtr)inn + 16) = 0;
             result = inn;
@@ -894,19 +896,19 @@ internal partial class Module1
     }
 
     // Native assignment operators of the blocks in src/std: each copies the whole source block.
-    internal static unsafe void cye(AssignableBlockA* destination, AssignableBlockA* source) => *destination = *source;
+    internal static unsafe void CopyAssignableBlockA(AssignableBlockA* destination, AssignableBlockA* source) => *destination = *source;
 
-    internal static unsafe void dsq(AssignableBlockB* destination, AssignableBlockB* source) => *destination = *source;
+    internal static unsafe void CopyAssignableBlockB(AssignableBlockB* destination, AssignableBlockB* source) => *destination = *source;
 
-    internal static unsafe void dji(AssignableBlockC* destination, AssignableBlockC* source) => *destination = *source;
+    internal static unsafe void CopyAssignableBlockC(AssignableBlockC* destination, AssignableBlockC* source) => *destination = *source;
 
-    internal static unsafe void der(AssignableBlockD* destination, AssignableBlockD* source) => *destination = *source;
+    internal static unsafe void CopyAssignableBlockD(AssignableBlockD* destination, AssignableBlockD* source) => *destination = *source;
 
-    internal static unsafe void del(AssignableBlockE* destination, AssignableBlockE* source) => *destination = *source;
+    internal static unsafe void CopyAssignableBlockE(AssignableBlockE* destination, AssignableBlockE* source) => *destination = *source;
 
-    internal static unsafe void diz(AssignableBlockF* destination, AssignableBlockF* source) => *destination = *source;
+    internal static unsafe void CopyAssignableBlockF(AssignableBlockF* destination, AssignableBlockF* source) => *destination = *source;
 
-    internal static unsafe void djx(AssignableBlockG* destination, AssignableBlockG* source) => *destination = *source;
+    internal static unsafe void CopyAssignableBlockG(AssignableBlockG* destination, AssignableBlockG* source) => *destination = *source;
 
     internal static unsafe tagQXmlNode* QXmlNodeToRoot(XmlDocument* self) => *(tagQXmlNode**)((IntPtr)self + 104);
 
@@ -960,7 +962,7 @@ internal partial class Module1
         else
         {
             *(int*)((IntPtr)self + 32) = fd;
-            *(int*)((IntPtr)self + 28) = cuo;
+            *(int*)((IntPtr)self + 28) = QXmlIOFileSource;
             result = 1;
         }
         return result;
@@ -980,7 +982,7 @@ internal partial class Module1
         else
         {
             *(sbyte**)((IntPtr)self + 36) = buff;
-            *(int*)((IntPtr)self + 28) = cun;
+            *(int*)((IntPtr)self + 28) = QXmlIOBufferSource;
             result = 1;
         }
         return result;

@@ -8,12 +8,12 @@ namespace std
     {
         /// <summary>
         /// SpecialName marks this as the native assignment operator. The whole copy is handed to
-        /// Module1.cye.
+        /// Module1.CopyAssignableBlockA.
         /// </summary>
         [SpecialName]
         public static unsafe void Assign(AssignableBlockA* destination, AssignableBlockA* source)
         {
-            Module1.cye(destination, source);
+            Module1.CopyAssignableBlockA(destination, source);
         }
     }
 
@@ -21,12 +21,12 @@ namespace std
     internal struct AssignableBlockB
     {
         /// <summary>
-        /// Native assignment operator; the copy is handed to Module1.dsq.
+        /// Native assignment operator; the copy is handed to Module1.CopyAssignableBlockB.
         /// </summary>
         [SpecialName]
         public static unsafe void Assign(AssignableBlockB* destination, AssignableBlockB* source)
         {
-            Module1.dsq(destination, source);
+            Module1.CopyAssignableBlockB(destination, source);
         }
     }
 
@@ -34,12 +34,12 @@ namespace std
     internal struct AssignableBlockC
     {
         /// <summary>
-        /// Native assignment operator; the copy is handed to Module1.dji.
+        /// Native assignment operator; the copy is handed to Module1.CopyAssignableBlockC.
         /// </summary>
         [SpecialName]
         public static unsafe void Assign(AssignableBlockC* destination, AssignableBlockC* source)
         {
-            Module1.dji(destination, source);
+            Module1.CopyAssignableBlockC(destination, source);
         }
     }
 
@@ -47,12 +47,12 @@ namespace std
     internal struct AssignableBlockD
     {
         /// <summary>
-        /// Native assignment operator; the copy is handed to Module1.der.
+        /// Native assignment operator; the copy is handed to Module1.CopyAssignableBlockD.
         /// </summary>
         [SpecialName]
         public static unsafe void Assign(AssignableBlockD* destination, AssignableBlockD* source)
         {
-            Module1.der(destination, source);
+            Module1.CopyAssignableBlockD(destination, source);
         }
     }
 
@@ -60,12 +60,12 @@ namespace std
     internal struct AssignableBlockE
     {
         /// <summary>
-        /// Native assignment operator; the copy is handed to Module1.del.
+        /// Native assignment operator; the copy is handed to Module1.CopyAssignableBlockE.
         /// </summary>
         [SpecialName]
         public static unsafe void Assign(AssignableBlockE* destination, AssignableBlockE* source)
         {
-            Module1.del(destination, source);
+            Module1.CopyAssignableBlockE(destination, source);
         }
     }
 
@@ -73,12 +73,12 @@ namespace std
     internal struct AssignableBlockF
     {
         /// <summary>
-        /// Native assignment operator; the copy is handed to Module1.diz.
+        /// Native assignment operator; the copy is handed to Module1.CopyAssignableBlockF.
         /// </summary>
         [SpecialName]
         public static unsafe void Assign(AssignableBlockF* destination, AssignableBlockF* source)
         {
-            Module1.diz(destination, source);
+            Module1.CopyAssignableBlockF(destination, source);
         }
     }
 
@@ -86,12 +86,12 @@ namespace std
     internal struct AssignableBlockG
     {
         /// <summary>
-        /// Native assignment operator; the copy is handed to Module1.djx.
+        /// Native assignment operator; the copy is handed to Module1.CopyAssignableBlockG.
         /// </summary>
         [SpecialName]
         public static unsafe void Assign(AssignableBlockG* destination, AssignableBlockG* source)
         {
-            Module1.djx(destination, source);
+            Module1.CopyAssignableBlockG(destination, source);
         }
     }
 

@@ -17,15 +17,15 @@ internal partial class Module1
         sbyte* pos = str;
         int digitCount = 0;
         int validCount = digitCount;
-        while ((int)*pos != 0)
+        while (*pos != 0)
         {
             if ((uint)*pos >= 128U)
                 return false;
             // Any byte outside letters, space and digits resets validCount. After that it can no
             // longer reach strlen, so the result is false.
-            if (((int)*pos < 97 || (int)*pos > 122) && ((int)*pos < 65 || (int)*pos > 90) && (int)*pos != 32)
+            if ((*pos < 'a' || *pos > 'z') && (*pos < 'A' || *pos > 'Z') && *pos != ' ')
             {
-                if ((int)*pos >= 48 && (int)*pos <= 57)
+                if (*pos >= '0' && *pos <= '9')
                 {
                     ++validCount;
                     ++digitCount;
@@ -70,15 +70,15 @@ internal partial class Module1
     {
         int result = 0;
         sbyte* pos = str;
-        while ((int)*pos != 0)
+        while (*pos != 0)
         {
             if ((uint)*pos >= 128U)
                 return -1;
-            if (((int)*pos >= 97 && (int)*pos <= 122) || ((int)*pos >= 65 && (int)*pos <= 90))
+            if ((*pos >= 'a' && *pos <= 'z') || (*pos >= 'A' && *pos <= 'Z'))
                 return 0;
             ++pos;
         }
-        if ((int)*pos == 0)
+        if (*pos == 0)
             result = 1;
         return result;
     }
@@ -93,7 +93,7 @@ internal partial class Module1
         {
             sbyte* pos = str;
             int asciiCount = 0;
-            while ((int)*pos != 0)
+            while (*pos != 0)
             {
                 // A byte at or above 128 resets the count, so any such byte anywhere makes the
                 // final comparison fail.
@@ -116,19 +116,19 @@ internal partial class Module1
     {
         sbyte* pos = str_word;
         int letterCount = 0;
-        while ((int)*pos != 0)
+        while (*pos != 0)
         {
             // A negative byte is taken as the lead byte of a two-byte character, so the scan skips
             // both bytes, or only it when the string ends there.
-            if ((int)*pos < 0)
+            if (*pos < 0)
             {
-                pos += (int)*(pos + 1) != 0 ? 2 : 1;
+                pos += *(pos + 1) != 0 ? 2 : 1;
             }
             else
             {
                 // Stops as soon as a second letter is seen. A single letter does not count as
                 // containing English.
-                if (((int)*pos >= 97 && (int)*pos <= 122 || (int)*pos >= 65 && (int)*pos <= 90) && ++letterCount >= 2)
+                if ((*pos >= 'a' && *pos <= 'z' || *pos >= 'A' && *pos <= 'Z') && ++letterCount >= 2)
                     break;
                 ++pos;
             }
@@ -164,7 +164,7 @@ internal partial class Module1
             int len1 = (int)Module1.strlen(str);
             for (int index = 0; index < len1; ++index)
             {
-                if (Module1.isupper((int)*(str + index)) != 0)
+                if (Module1.isupper(*(str + index)) != 0)
                     ++len;
             }
             if (len == 0)
@@ -176,13 +176,13 @@ internal partial class Module1
                 sbyte* buffer = (sbyte*)Module1.malloc((uint)(len + 1));
                 for (int index = 0; index < len1; ++index)
                 {
-                    if (Module1.isupper((int)*(str + index)) != 0)
+                    if (Module1.isupper(*(str + index)) != 0)
                     {
                         *(buffer + idx) = *(str + index);
                         ++idx;
                     }
                 }
-                *(buffer + idx) = (sbyte)0;
+                *(buffer + idx) = 0;
                 result = buffer;
             }
         }
@@ -203,13 +203,13 @@ internal partial class Module1
         sbyte* buffer = (sbyte*)Module1.malloc((uint)(len1 + 1));
         for (int index = 0; index < len1; ++index)
         {
-            if ((index == 0 || (int)*(str + index - 1) == 32) && ((int)*(str + index) >= 65 && (int)*(str + index) <= 90 || (int)*(str + index) >= 97 && (int)*(str + index) <= 122))
+            if ((index == 0 || *(str + index - 1) == ' ') && (*(str + index) >= 'A' && *(str + index) <= 'Z' || *(str + index) >= 'a' && *(str + index) <= 'z'))
             {
                 *(buffer + idx) = *(str + index);
                 ++idx;
             }
         }
-        *(buffer + idx) = (sbyte)0;
+        *(buffer + idx) = 0;
         if (idx == 0)
         {
             Module1.free(buffer);
@@ -276,7 +276,7 @@ internal partial class Module1
             int length = (int)Module1.strlen(str);
             for (int index = 0; index < length; ++index)
             {
-                if (Module1.isupper((int)*(str + index)) != 0)
+                if (Module1.isupper(*(str + index)) != 0)
                     ++capitalCount;
             }
             result = capitalCount;
@@ -291,11 +291,11 @@ internal partial class Module1
         bool hasLetter = false;
         if (str == null)
             return false;
-        while ((int)*(str + index) != 0)
+        while (*(str + index) != 0)
         {
-            if ((int)*(str + index) < 0)
+            if (*(str + index) < 0)
                 return false;
-            if (((int)*(str + index) >= 65 && (int)*(str + index) <= 90 || (int)*(str + index) >= 97 && (int)*(str + index) <= 122) && !hasLetter)
+            if ((*(str + index) >= 'A' && *(str + index) <= 'Z' || *(str + index) >= 'a' && *(str + index) <= 'z') && !hasLetter)
                 hasLetter = true;
             ++index;
         }
@@ -309,11 +309,11 @@ internal partial class Module1
         bool hasCapital = false;
         if (str == null)
             return false;
-        while ((int)*(str + index) != 0)
+        while (*(str + index) != 0)
         {
-            if ((int)*(str + index) < 0 || (int)*(str + index) >= 97 && (int)*(str + index) <= 122)
+            if (*(str + index) < 0 || *(str + index) >= 'a' && *(str + index) <= 'z')
                 return false;
-            if ((int)*(str + index) >= 65 && (int)*(str + index) <= 90 && !hasCapital)
+            if (*(str + index) >= 'A' && *(str + index) <= 'Z' && !hasCapital)
                 hasCapital = true;
             ++index;
         }
@@ -326,9 +326,9 @@ internal partial class Module1
         int index = 0;
         if (str == null)
             return false;
-        while ((int)*(str + index) != 0)
+        while (*(str + index) != 0)
         {
-            if ((int)*(str + index) >= 65 && (int)*(str + index) <= 90 || (int)*(str + index) >= 97 && (int)*(str + index) <= 122)
+            if (*(str + index) >= 'A' && *(str + index) <= 'Z' || *(str + index) >= 'a' && *(str + index) <= 'z')
                 return true;
             ++index;
         }
@@ -341,9 +341,9 @@ internal partial class Module1
         int index = 0;
         if (str == null)
             return false;
-        while ((int)*(str + index) != 0)
+        while (*(str + index) != 0)
         {
-            if ((int)*(str + index) >= 65 && (int)*(str + index) <= 90)
+            if (*(str + index) >= 'A' && *(str + index) <= 'Z')
                 return true;
             ++index;
         }
@@ -360,11 +360,11 @@ internal partial class Module1
             result = false;
         else
         {
-            while ((int)*(str + index) != 0)
+            while (*(str + index) != 0)
             {
-                if ((int)*(str + index) < 0)
+                if (*(str + index) < 0)
                     break;
-                if (((int)*(str + index) >= 65 && (int)*(str + index) <= 90 || (int)*(str + index) >= 97 && (int)*(str + index) <= 122) && !hasLetter)
+                if ((*(str + index) >= 'A' && *(str + index) <= 'Z' || *(str + index) >= 'a' && *(str + index) <= 'z') && !hasLetter)
                     hasLetter = true;
                 ++index;
             }
@@ -388,9 +388,9 @@ internal partial class Module1
             hasLetter = false;
             while (index >= 0)
             {
-                if ((int)*(str + index) < 0)
+                if (*(str + index) < 0)
                     break;
-                if ((int)*(str + index) >= 65 && (int)*(str + index) <= 90 || (int)*(str + index) >= 97 && (int)*(str + index) <= 122)
+                if (*(str + index) >= 'A' && *(str + index) <= 'Z' || *(str + index) >= 'a' && *(str + index) <= 'z')
                 {
                     if (hasLetter == false)
                         hasLetter = true;
@@ -416,11 +416,11 @@ internal partial class Module1
         if (str == null)
             return;
         int length = (int)Module1.strlen(str);
-        while ((int)*(str + sourceIndex) != 0)
+        while (*(str + sourceIndex) != 0)
         {
-            if ((int)*(str + sourceIndex) < 0)
+            if (*(str + sourceIndex) < 0)
                 break;
-            if (((int)*(str + sourceIndex) >= 65 && (int)*(str + sourceIndex) <= 90 || (int)*(str + sourceIndex) >= 97 && (int)*(str + sourceIndex) <= 122) && !hasLetter)
+            if ((*(str + sourceIndex) >= 'A' && *(str + sourceIndex) <= 'Z' || *(str + sourceIndex) >= 'a' && *(str + sourceIndex) <= 'z') && !hasLetter)
                 hasLetter = true;
             ++sourceIndex;
         }
@@ -450,9 +450,9 @@ internal partial class Module1
         bool hasLetter = false;
         while (index >= 0)
         {
-            if ((int)*(str + index) < 0)
+            if (*(str + index) < 0)
                 break;
-            if ((int)*(str + index) >= 65 && (int)*(str + index) <= 90 || (int)*(str + index) >= 97 && (int)*(str + index) <= 122)
+            if (*(str + index) >= 'A' && *(str + index) <= 'Z' || *(str + index) >= 'a' && *(str + index) <= 'z')
             {
                 if (hasLetter == false)
                     hasLetter = true;
@@ -463,7 +463,7 @@ internal partial class Module1
         }
         if (hasLetter != expected)
             return;
-        *(str + (index + 1)) = (sbyte)0;
+        *(str + (index + 1)) = 0;
     }
 
     // Fixed header words that MallocQList and MallocQInn store.
@@ -733,7 +733,7 @@ internal partial class Module1
         if (offset >= *(int*)((IntPtr)self + 120))
             return -1;
         sbyte* pos = *(sbyte**)((IntPtr)self + 116) + offset;
-        for (; *pos != (sbyte)0; ++pos)
+        for (; *pos != 0; ++pos)
         {
             if (*pos == ch)
                 return (int)(pos - *(sbyte**)((IntPtr)self + 116));
@@ -746,7 +746,7 @@ internal partial class Module1
         if (str == null)
             return -1;
         int searchLength = 0;
-        for (sbyte* pos = str; (int)*pos != 0; ++searchLength)
+        for (sbyte* pos = str; *pos != 0; ++searchLength)
             ++pos;
         // Compares searchLength bytes at each start position. An empty search string matches at
         // offset whenever offset is below the length.
@@ -772,11 +772,11 @@ internal partial class Module1
     {
         int count = 0;
         // Returns the number of bytes replaced. Equal characters do nothing and return 0.
-        if ((int)chOld != (int)chNew)
+        if (chOld != chNew)
         {
-            for (sbyte* pos = *(sbyte**)((IntPtr)self + 116); (int)*pos != 0; ++pos)
+            for (sbyte* pos = *(sbyte**)((IntPtr)self + 116); *pos != 0; ++pos)
             {
-                if ((int)*pos == (int)chOld)
+                if (*pos == chOld)
                 {
                     *pos = chNew;
                     ++count;
@@ -797,7 +797,7 @@ internal partial class Module1
         if (*(int*)((IntPtr)self + 116) == 0)
             return;
         sbyte* pos = *(sbyte**)((IntPtr)self + 116);
-        while (((int)*pos == 32 || (int)*pos == 9 || ((int)*pos == 10 || (int)*pos == 13)) && (int)*pos != 0)
+        while ((*pos == ' ' || *pos == '\t' || (*pos == '\n' || *pos == '\r')) && *pos != 0)
             ++pos;
         int leading = (int)(pos - *(sbyte**)((IntPtr)self + 116));
         int length = *(int*)((IntPtr)self + 120) - leading;
@@ -806,9 +806,9 @@ internal partial class Module1
         *(int*)((IntPtr)self + 124) = *(int*)((IntPtr)self + 124) - leading;
         *(int*)((IntPtr)self + 120) = length;
         pos = *(sbyte**)((IntPtr)self + 116);
-        while ((int)*pos != 0)
+        while (*pos != 0)
         {
-            if ((int)*pos == 32 || (int)*pos == 9 || ((int)*pos == 10 || (int)*pos == 13))
+            if (*pos == ' ' || *pos == '\t' || (*pos == '\n' || *pos == '\r'))
             {
                 // Remembers the start of the current whitespace run. Any later non-space clears
                 // it, so only a run that reaches the end gets cut.
@@ -821,7 +821,7 @@ internal partial class Module1
         }
         if (trailing == null)
             return;
-        *trailing = (sbyte)0;
+        *trailing = 0;
         int newLength = (int)(trailing - *(sbyte**)((IntPtr)self + 116));
         int removed = *(int*)((IntPtr)self + 120) - newLength;
         *(int*)((IntPtr)self + 120) = newLength;
@@ -834,9 +834,9 @@ internal partial class Module1
         if (*(int*)((IntPtr)self + 116) == 0)
             return;
         sbyte* pos = *(sbyte**)((IntPtr)self + 116);
-        while ((int)*pos != 0)
+        while (*pos != 0)
         {
-            if ((int)*pos == 32 || (int)*pos == 9 || ((int)*pos == 10 || (int)*pos == 13))
+            if (*pos == ' ' || *pos == '\t' || (*pos == '\n' || *pos == '\r'))
             {
                 if (trailing == null)
                     trailing = pos;
@@ -847,7 +847,7 @@ internal partial class Module1
         }
         if (trailing == null)
             return;
-        *trailing = (sbyte)0;
+        *trailing = 0;
         int newLength = (int)(trailing - *(sbyte**)((IntPtr)self + 116));
         int removed = *(int*)((IntPtr)self + 120) - newLength;
         *(int*)((IntPtr)self + 120) = newLength;
@@ -863,7 +863,7 @@ internal partial class Module1
         if (*(int*)((IntPtr)self + 116) == 0)
             return;
         sbyte* srcPtr = *(sbyte**)((IntPtr)self + 116);
-        while (((int)*srcPtr == 32 || (int)*srcPtr == 9 || ((int)*srcPtr == 10 || (int)*srcPtr == 13)) && (int)*srcPtr != 0)
+        while ((*srcPtr == ' ' || *srcPtr == '\t' || (*srcPtr == '\n' || *srcPtr == '\r')) && *srcPtr != 0)
             ++srcPtr;
         int leading = (int)(srcPtr - *(sbyte**)((IntPtr)self + 116));
         int length = *(int*)((IntPtr)self + 120) - leading;
@@ -915,7 +915,7 @@ internal partial class Module1
     /// <summary>
     /// Always returns null.
     /// </summary>
-    internal static unsafe sbyte* QXmlGetErrText(XmlDocument* self) => (sbyte*)null;
+    internal static unsafe sbyte* QXmlGetErrText(XmlDocument* self) => null;
 
     internal static unsafe tagQXmlNode* QXmlNodeToParent(tagQXmlNode* self) => *(tagQXmlNode**)((IntPtr)self + 420);
 

@@ -16,7 +16,7 @@ internal partial class Module1
             return false;
         sbyte* pos = str;
         int digitCount = 0;
-        int validCount = digitCount;
+        int validCount = 0;
         while (*pos != 0)
         {
             if ((uint)*pos >= 128U)
@@ -58,8 +58,7 @@ internal partial class Module1
     {
         // True only for a string exactly one byte long whose byte is below 128. Longer all-ASCII
         // strings return false.
-        int result = (int)Module1.strlen(str) == 1 ? ((uint)*str < 128U ? 1 : 0) : 0;
-        return result != 0;
+        return (int)Module1.strlen(str) == 1 && (uint)*str < 128U;
     }
 
     /// <summary>
@@ -133,8 +132,7 @@ internal partial class Module1
                 ++pos;
             }
         }
-        int result = letterCount > 1 ? 1 : 0;
-        return result != 0;
+        return letterCount > 1;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -142,8 +140,7 @@ internal partial class Module1
     {
         // True when exactly one of the two strings has at least two English letters. A null on
         // either side gives false.
-        bool result = str1 == null || str2 == null ? false : (Module1.ContainEnglish(str1) && !Module1.ContainEnglish(str2) ? true : (!Module1.ContainEnglish(str1) && Module1.ContainEnglish(str2) ? true : false));
-        return result;
+        return str1 != null && str2 != null && (Module1.ContainEnglish(str1) && !Module1.ContainEnglish(str2) || !Module1.ContainEnglish(str1) && Module1.ContainEnglish(str2));
     }
 
     /// <summary>
@@ -392,8 +389,7 @@ internal partial class Module1
                     break;
                 if (*(str + index) >= 'A' && *(str + index) <= 'Z' || *(str + index) >= 'a' && *(str + index) <= 'z')
                 {
-                    if (hasLetter == false)
-                        hasLetter = true;
+                    hasLetter = true;
                     --index;
                 }
                 else
@@ -424,7 +420,7 @@ internal partial class Module1
                 hasLetter = true;
             ++sourceIndex;
         }
-        if (hasLetter != true)
+        if (!hasLetter)
             return;
         int targetIndex = 0;
         // Using <= also copies the terminator, so the shifted text stays null-terminated.
@@ -443,7 +439,6 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void TrimRightHybridEnglish(sbyte* str)
     {
-        bool expected = true;
         if (str == null)
             return;
         int index = (int)Module1.strlen(str) - 1;
@@ -454,14 +449,13 @@ internal partial class Module1
                 break;
             if (*(str + index) >= 'A' && *(str + index) <= 'Z' || *(str + index) >= 'a' && *(str + index) <= 'z')
             {
-                if (hasLetter == false)
-                    hasLetter = true;
+                hasLetter = true;
                 --index;
             }
             else
                 --index;
         }
-        if (hasLetter != expected)
+        if (!hasLetter)
             return;
         *(str + (index + 1)) = 0;
     }

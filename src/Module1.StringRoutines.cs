@@ -131,20 +131,16 @@ internal partial class Module1
 
   internal unsafe static sbyte* nli_sub_string_middle(sbyte* str, int begin, int end)
   {
-    int offset;
     int i;
     sbyte* new_str;
-    sbyte* ret;
 
-    offset = (int)strlen(str);
     new_str = (sbyte*)malloc((uint)(end - begin + 2));
     for (i = begin; i < end; i++)
     {
       *(new_str + i - begin) = *(str + i);
     }
     *(new_str + i - begin) = 0;
-    ret = new_str;
-    return ret;
+    return new_str;
   }
 
   // ret: 用来表示搜索失败
@@ -401,7 +397,7 @@ internal partial class Module1
 
     if (str == null || sub_str == null)
       return 0;
-    if (*sub_str == 0 || nli_index_of_string((sbyte*)str, sub_str) == -1)
+    if (*sub_str == 0 || nli_index_of_string(str, sub_str) == -1)
       return 0;
 
     strlen1 = (int)strlen(str);
